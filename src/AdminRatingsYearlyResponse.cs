@@ -16,4 +16,19 @@ namespace GALTATEC.Licensing.Contracts
         public int TotalRatings { get; set; }
         public int RatedPeople { get; set; }
     }
+
+    /// <summary>
+    /// One indicator's line of the yearly summary. ResultCode holds a RatingResultCode value,
+    /// NO_DATA unless set.
+    /// </summary>
+    public sealed class RatingYearlyRowDto
+    {
+        public int IndicatorId { get; set; }
+        public string IndicatorAr { get; set; } = "";
+        public string IndicatorEn { get; set; } = "";
+        public decimal Percent { get; set; }
+        public int TotalRatings { get; set; }
+        public int RatedPeople { get; set; }
+        public string ResultCode { get; set; } = "NO_DATA";
+    }
 }

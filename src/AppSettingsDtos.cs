@@ -109,4 +109,23 @@ namespace GALTATEC.Licensing.Contracts
     {
         public int Id { get; set; }
     }
+
+    /// <summary>
+    /// One setting; Key is a key of AppSettingKeys.
+    /// </summary>
+    public sealed class AdminAppSettingItem
+    {
+        public string Key { get; set; } = "";
+        public string Value { get; set; } = "";
+    }
+
+    /// <summary>
+    /// A problem found in the item named by Key, with its message in Arabic and English.
+    /// </summary>
+    public sealed class AdminAppSettingWarning
+    {
+        public string Key { get; set; } = "";
+        public string MessageAr { get; set; } = "";
+        public string MessageEn { get; set; } = "";
+    }
 }

@@ -163,4 +163,14 @@ namespace GALTATEC.Licensing.Contracts
         /// </summary>
         public List<int> Distribution { get; set; } = new List<int>();
     }
+
+    /// <summary>
+    /// The indicator a person rates, as named in RatingFormRequest.IndicatorId.
+    /// </summary>
+    public sealed class RatingIndicatorDto
+    {
+        public int Id { get; set; }
+        public string NameAr { get; set; } = "";
+        public string NameEn { get; set; } = "";
+    }
 }

@@ -91,4 +91,15 @@ namespace GALTATEC.Licensing.Contracts
     {
         public List<DgaYearInfo> Years { get; set; } = new();
     }
+
+    /// <summary>
+    /// Fields every indicators module request carries: the licence and machine it is asked for,
+    /// and the year of the data.
+    /// </summary>
+    public abstract class DgaRequestBase
+    {
+        public string LicenseKey { get; set; } = "";
+        public string MachineFingerprint { get; set; } = "";
+        public int Year { get; set; }
+    }
 }

@@ -100,4 +100,15 @@ namespace GALTATEC.Licensing.Contracts
         public List<BankAccountDto> Accounts { get; set; } = new();
         public List<LookupDto> Countries { get; set; } = new();
     }
+
+    /// <summary>
+    /// A way to pay the invoice; Code holds a PaymentMethodCode value.
+    /// </summary>
+    public sealed class PaymentMethodDto
+    {
+        public string Code { get; set; } = "";
+        public string NameAr { get; set; } = "";
+        public string NameEn { get; set; } = "";
+        public bool IsActive { get; set; } = true;
+    }
 }
