@@ -19,10 +19,10 @@ namespace GALTATEC.Licensing.Contracts
         /// <summary>
         /// New instances start as ACTIVE, matching CouponStatusCode.Active.
         /// </summary>
-        public string StatusCode { get; set; } = "ACTIVE";
+        public string StatusCode { get; set; } = CouponStatusCode.Active;
         public string StatusAr { get; set; } = "";
         public string StatusEn { get; set; } = "";
-        public string IssueTypeCode { get; set; } = "SPECIAL";
+        public string IssueTypeCode { get; set; } = CouponIssueTypeCode.Special;
         public string IssueTypeAr { get; set; } = "";
         public string IssueTypeEn { get; set; } = "";
         public string IssueReason { get; set; } = "";
@@ -97,7 +97,7 @@ namespace GALTATEC.Licensing.Contracts
         /// Length of validity counted in days, 30 by default.
         /// </summary>
         public int ValidDays { get; set; } = 30;
-        public string IssueTypeCode { get; set; } = "SPECIAL";
+        public string IssueTypeCode { get; set; } = CouponIssueTypeCode.Special;
         public string IssueReason { get; set; } = "";
         public string Notes { get; set; } = "";
     }

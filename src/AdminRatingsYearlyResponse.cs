@@ -29,6 +29,6 @@ namespace GALTATEC.Licensing.Contracts
         public decimal Percent { get; set; }
         public int TotalRatings { get; set; }
         public int RatedPeople { get; set; }
-        public string ResultCode { get; set; } = "NO_DATA";
+        public string ResultCode { get; set; } = RatingResultCode.NoData;
     }
 }

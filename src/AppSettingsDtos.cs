@@ -19,7 +19,7 @@ namespace GALTATEC.Licensing.Contracts
         public DateTime UpdatedUtc { get; set; }
         public string Version { get; set; } = "";
         public bool Unchanged { get; set; }
-        public string Format { get; set; } = "aes-hmac-v1";
+        public string Format { get; set; } = AppSettingsFormat.AesHmacV1;
         public string Payload { get; set; } = "";
     }
 

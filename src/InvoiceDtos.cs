@@ -36,7 +36,7 @@ namespace GALTATEC.Licensing.Contracts
         public string Currency { get; set; } = "SAR";
         public DateTime IssueDate { get; set; }
         public DateTime DueDate { get; set; }
-        public string StatusCode { get; set; } = "ISSUED";
+        public string StatusCode { get; set; } = InvoiceStatusCode.Issued;
         public string StatusAr { get; set; } = "";
         public string StatusEn { get; set; } = "";
         public string PayToken { get; set; } = "";
