@@ -2,7 +2,7 @@ using System.Text.Json;
 
 namespace GALTATEC.Licensing.Contracts
 {
-    // ===== Строки состава счёта =====
+    // ===== Invoice breakdown lines =====
 
     public sealed class InvoiceLineDto
     {
@@ -47,7 +47,7 @@ namespace GALTATEC.Licensing.Contracts
         public string BankTransferReference { get; set; } = "";
     }
 
-    // ===== Управление счетами из панели =====
+    // ===== Invoice management from the admin panel =====
 
     public sealed class AdminInvoicesRequest
     {

@@ -2,7 +2,7 @@ using System.Text.Json;
 
 namespace GALTATEC.Licensing.Contracts
 {
-    // ===== Пакеты =====
+    // ===== Packages =====
 
     public sealed class PackageFeaturesDto
     {
@@ -51,7 +51,7 @@ namespace GALTATEC.Licensing.Contracts
         public List<PackageDto> Packages { get; set; } = new();
     }
 
-    // ===== Заявка на активацию =====
+    // ===== Activation request =====
 
     public sealed class RequestActivationResponse
     {
